@@ -1,5 +1,4 @@
 using GallaTor.Domain.Authorization.Entities;
-using GallaTor.Reflection;
 using GallaTor.UI.Core;
 using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
