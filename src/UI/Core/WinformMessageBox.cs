@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using GallaTor.Common;
 using GallaTor.Extensions;
-using MessageBBox = System.Windows.Forms.MessageBox;
 
 namespace GallaTor.UI.Core;
 
@@ -32,16 +31,16 @@ public sealed class WinformMessageBox : BaseUserMessage
         switch (eMessageArgs.TypeMessage)
         {
             case UserMessageType.Information:
-                MessageBBox.Show(eMessageArgs.Message, eMessageArgs.Titre, buttons, MessageBoxIcon.Information);
+                MessageBox.Show(eMessageArgs.Message, eMessageArgs.Titre, buttons, MessageBoxIcon.Information);
                 break;
             case UserMessageType.Warning:
-                MessageBBox.Show(eMessageArgs.Message, eMessageArgs.Titre, buttons, MessageBoxIcon.Warning);
+                MessageBox.Show(eMessageArgs.Message, eMessageArgs.Titre, buttons, MessageBoxIcon.Warning);
                 break;
             // Only questions record the user's answer; the other kinds show the dialog and discard
             // its result.
             case UserMessageType.Question:
-                dResult = MessageBBox.Show(eMessageArgs.Message, eMessageArgs.Titre, buttons, MessageBoxIcon.Question,
-                                           MessageBoxDefaultButton.Button1, default);
+                dResult = MessageBox.Show(eMessageArgs.Message, eMessageArgs.Titre, buttons, MessageBoxIcon.Question,
+                                          MessageBoxDefaultButton.Button1, default);
                 // Any result outside the seven mapped ones, such as None, becomes Aucune, so
                 // Reponse is always set after a question.
                 eMessageArgs.Reponse = dResult switch
@@ -57,11 +56,11 @@ public sealed class WinformMessageBox : BaseUserMessage
                 };
                 break;
             case UserMessageType.Error:
-                MessageBBox.Show(eMessageArgs.Message, eMessageArgs.Titre, buttons, MessageBoxIcon.Error);
+                MessageBox.Show(eMessageArgs.Message, eMessageArgs.Titre, buttons, MessageBoxIcon.Error);
                 break;
             // Critical has no icon of its own and shares the Error icon.
             case UserMessageType.Critical:
-                MessageBBox.Show(eMessageArgs.Message, eMessageArgs.Titre, buttons, MessageBoxIcon.Error);
+                MessageBox.Show(eMessageArgs.Message, eMessageArgs.Titre, buttons, MessageBoxIcon.Error);
                 break;
             // An unknown message kind throws before the base handler runs, so it is neither logged
             // nor passed on.
