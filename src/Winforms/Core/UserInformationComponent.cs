@@ -98,7 +98,7 @@ public sealed class UserInformationComponent : BaseComponent
             }
 
             // Utilisateur non identifié
-            return " Non identifié";
+            return CB_Winforms_Core.UserInformationComponent_UserName_NonIdentifie;
         }
     }
 
