@@ -96,7 +96,7 @@ public abstract class BaseBitmapSet
         // altered after construction.
         if (_dic.ContainsKey(idx))
         {
-            throw new InvalidOperationException($"{CB_UI_Core.BaseIconSet_AddImage_InvalidOperatioException}".ToFormatInvariant(idx));
+            throw new InvalidOperationException(CB_UI_Core.BaseIconSet_AddImage_InvalidOperatioException.ToFormatInvariant(idx));
         }
         _dic.Add(idx, image);
     }
