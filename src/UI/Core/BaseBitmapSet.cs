@@ -81,7 +81,7 @@ public abstract class BaseBitmapSet
     protected void AddIcon(int idx, Icon icon)
     {
         // ToBitmap produces a new bitmap from the icon; the icon itself is not stored.
-        ArgumentNullException.ThrowIfNull(icon, nameof(icon));
+        ArgumentNullException.ThrowIfNull(icon);
         AddImage(idx, icon.ToBitmap());
     }
 
@@ -91,7 +91,7 @@ public abstract class BaseBitmapSet
     /// <param name="idx"> Indice de l'image </param>
     protected void AddImage(int idx, Bitmap image)
     {
-        ArgumentNullException.ThrowIfNull(image, nameof(image));
+        ArgumentNullException.ThrowIfNull(image);
         // Indexes are write-once: a duplicate throws instead of replacing, so a set cannot be
         // altered after construction.
         if (_dic.ContainsKey(idx))

@@ -23,7 +23,6 @@ public abstract class BaseUserControl : UserControl, ISupportInitializeNotificat
     /// <inheritdoc/>
     ///
     public BaseUserControl()
-        : base()
     {
         // Services is read once from the static application context at construction; a control
         // built before that context is set up keeps whatever it held then, and HasDIServices
@@ -225,7 +224,7 @@ public abstract class BaseUserControl : UserControl, ISupportInitializeNotificat
         // Subscribes every relay handler once per call; calling this twice on the same object
         // makes each parent request fire twice, and only a matching number of
         // DisconnectBaseFormEvents calls removes them.
-        ArgumentNullException.ThrowIfNull(uiObject, "uiObject");
+        ArgumentNullException.ThrowIfNull(uiObject);
 
         // UIRefresh is the one event not forwarded to a ParentRequire event; it only reaches the
         // local OnUIRefresh override.
@@ -252,7 +251,7 @@ public abstract class BaseUserControl : UserControl, ISupportInitializeNotificat
     {
         // Must be given the same object passed to ConnectBaseFormEvents; otherwise the source
         // keeps references to this control's handlers and can keep it alive after disposal.
-        ArgumentNullException.ThrowIfNull(uiObject, "uiObject");
+        ArgumentNullException.ThrowIfNull(uiObject);
 
         uiObject.UIRefresh -= HandleUIRefresh;
         uiObject.UICompteElements -= HandleCompteElements;

@@ -21,7 +21,7 @@ public class GenericDesignerActionList<T> : DesignerActionList where T : ICompon
     /// </summary>
     public GenericDesignerActionList(T component) : base(component)
     {
-        ArgumentNullException.ThrowIfNull(component, nameof(component));
+        ArgumentNullException.ThrowIfNull(component);
     }
 
     /// <summary>

@@ -32,7 +32,6 @@ public sealed class UserInformationComponent : BaseComponent
     /// Constructeur
     /// </summary>
     public UserInformationComponent()
-        : base()
     {
         // Sur le composant IL pourrait y avoir des contrôles associés
         _components = new Container();
