@@ -525,7 +525,7 @@ public abstract class BaseUserControl : UserControl, ISupportInitializeNotificat
     }
 
     /// <summary>
-    /// Méthode appelée à la réception de l'événement <see cref="IUserInterfaceEvents.UIChooseOptionsUI"/>
+    /// Méthode appelée à la réception de l'événement <see cref="IGdiUserInterfaceEvents.UIChooseOptionsUI"/>
     /// emis par le composant IGdiGraphicsOutput
     /// </summary>
     private void HandleChooseOptionsUI(object? sender, ChooseOptionsEventArgs e)
@@ -536,7 +536,7 @@ public abstract class BaseUserControl : UserControl, ISupportInitializeNotificat
     }
 
     /// <summary>
-    /// Méthode appelée à la réception de l'événement <see cref="IUserInterfaceEvents.UIChoosePrinterUI"/>
+    /// Méthode appelée à la réception de l'événement <see cref="IGdiUserInterfaceEvents.UIChoosePrinterUI"/>
     /// emis par le composant IGdiGraphicsOutput
     /// </summary>
     private void HandleChoosePrinterUI(object? sender, ChoosePrinterEventArgs e)
@@ -545,7 +545,7 @@ public abstract class BaseUserControl : UserControl, ISupportInitializeNotificat
     }
 
     /// <summary>
-    /// Méthode appelée à la réception de l'événement <see cref="IUserInterfaceEvents.UICompteElements"/>
+    /// Méthode appelée à la réception de l'événement <see cref="IGdiUserInterfaceEvents.UICompteElements"/>
     /// emis par le composant IGdiGraphicsOutput
     /// </summary>
     private void HandleCompteElements(object? sender, EventArgs e)
@@ -554,7 +554,7 @@ public abstract class BaseUserControl : UserControl, ISupportInitializeNotificat
     }
 
     /// <summary>
-    /// Méthode appelée à la réception de l'événement <see cref="IUserInterfaceEvents.UICursorSetDefaut"/>
+    /// Méthode appelée à la réception de l'événement <see cref="IGdiUserInterfaceEvents.UICursorSetDefaut"/>
     /// emis par le composant IGdiGraphicsOutput
     /// </summary>
     private void HandleCursorSetDefaut(object? sender, EventArgs e)
@@ -563,7 +563,7 @@ public abstract class BaseUserControl : UserControl, ISupportInitializeNotificat
     }
 
     /// <summary>
-    /// Méthode appelée à la réception de l'événement <see cref="IUserInterfaceEvents.UICursorSetHourglass"/>
+    /// Méthode appelée à la réception de l'événement <see cref="IGdiUserInterfaceEvents.UICursorSetHourglass"/>
     /// emis par le composant IGdiGraphicsOutput
     /// </summary>
     private void HandleCursorSetHourglass(object? sender, EventArgs e)
@@ -572,7 +572,7 @@ public abstract class BaseUserControl : UserControl, ISupportInitializeNotificat
     }
 
     /// <summary>
-    /// Méthode appelée à la réception de l'événement <see cref="IUserInterfaceEvents.UIGdiPrintPreviewUI"/>
+    /// Méthode appelée à la réception de l'événement <see cref="IGdiUserInterfaceEvents.UIGdiPrintPreviewUI"/>
     /// emis par le composant IGdiGraphicsOutput
     /// </summary>
     private void HandleGdiPrintPreviewUI(object? sender, GdiPrintPreviewEventArgs e)
@@ -581,7 +581,7 @@ public abstract class BaseUserControl : UserControl, ISupportInitializeNotificat
     }
 
     /// <summary>
-    /// Méthode appelée à la réception de l'événement <see cref="IUserInterfaceEvents.UIProgressBarInitialize"/>
+    /// Méthode appelée à la réception de l'événement <see cref="IGdiUserInterfaceEvents.UIProgressBarInitialize"/>
     /// emis par le composant IGdiGraphicsOutput
     /// </summary>
     private void HandleProgressBarInitialize(object? sender, ProgressBarInitializeEventArgs e)
@@ -590,7 +590,7 @@ public abstract class BaseUserControl : UserControl, ISupportInitializeNotificat
     }
 
     /// <summary>
-    /// Méthode appelée à la réception de l'événement <see cref="IUserInterfaceEvents.UIProgressBarReset"/>
+    /// Méthode appelée à la réception de l'événement <see cref="IGdiUserInterfaceEvents.UIProgressBarReset"/>
     /// emis par le composant IGdiGraphicsOutput
     /// </summary>
     private void HandleProgressBarReset(object? sender, EventArgs e)
@@ -599,7 +599,7 @@ public abstract class BaseUserControl : UserControl, ISupportInitializeNotificat
     }
 
     /// <summary>
-    /// Méthode appelée à la réception de l'événement <see cref="IUserInterfaceEvents.UIProgressBarSetValue"/>
+    /// Méthode appelée à la réception de l'événement <see cref="IGdiUserInterfaceEvents.UIProgressBarSetValue"/>
     /// emis par le composant IGdiGraphicsOutput
     /// </summary>
     private void HandleProgressBarSetValue(object? sender, ProgressBarSetValueEventArgs e)
@@ -608,7 +608,7 @@ public abstract class BaseUserControl : UserControl, ISupportInitializeNotificat
     }
 
     /// <summary>
-    /// Méthode appelée à la réception de l'événement <see cref="IUserInterfaceEvents.UIResetAllStatusInfo"/>
+    /// Méthode appelée à la réception de l'événement <see cref="IGdiUserInterfaceEvents.UIResetAllStatusInfo"/>
     /// emis par le composant IGdiGraphicsOutput
     /// </summary>
     private void HandleResetAllStatusInfo(object? sender, EventArgs e)
@@ -617,7 +617,7 @@ public abstract class BaseUserControl : UserControl, ISupportInitializeNotificat
     }
 
     /// <summary>
-    /// Méthode appelée à la réception de l'événement <see cref="IUserInterfaceEvents.UIStatusClearInfo"/>
+    /// Méthode appelée à la réception de l'événement <see cref="IGdiUserInterfaceEvents.UIStatusClearInfo"/>
     /// emis par le composant IGdiGraphicsOutput
     /// </summary>
     private void HandleStatusClearInfo(object? sender, EventArgs e)
@@ -626,7 +626,7 @@ public abstract class BaseUserControl : UserControl, ISupportInitializeNotificat
     }
 
     /// <summary>
-    /// Méthode appelée à la réception de l'événement <see cref="IUserInterfaceEvents.UIStatusSetInfo"/>
+    /// Méthode appelée à la réception de l'événement <see cref="IGdiUserInterfaceEvents.UIStatusSetInfo"/>
     /// emis par le composant IGdiGraphicsOutput
     /// </summary>
     private void HandleStatusSetInfo(object? sender, StatusSetInfoEventArgs e)
@@ -635,7 +635,7 @@ public abstract class BaseUserControl : UserControl, ISupportInitializeNotificat
     }
 
     /// <summary>
-    /// Méthode appelée à la réception de l'événement <see cref="IUserInterfaceEvents.UIRefresh"/>
+    /// Méthode appelée à la réception de l'événement <see cref="IGdiUserInterfaceEvents.UIRefresh"/>
     /// emis par le composant IGdiGraphicsOutput
     /// </summary>
     private void HandleUIRefresh(object? sender, EventArgs e)
